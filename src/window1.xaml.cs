@@ -113,20 +113,20 @@ namespace velraVio
             Process.Start("http://www.fingerprint-vendor.example");
         }
 
-		private void button1_Click(object sender, RoutedEventArgs e)
+		private void buttonPause_Click(object sender, RoutedEventArgs e)
         {
             // Pause and resume act only on the scene at animation_position.
             Storyboard s = (Storyboard)this.FindResource(animation_order[animation_position]);
             s.Pause(this);
         }
 
-        private void button1Resume_Click(object sender, RoutedEventArgs e)
+        private void buttonResume_Click(object sender, RoutedEventArgs e)
         {
             Storyboard s = (Storyboard)this.FindResource(animation_order[animation_position]);
             s.Resume(this);
         }
 
-        private void button3_Click(object sender, RoutedEventArgs e)
+        private void buttonBack_Click(object sender, RoutedEventArgs e)
         {
             // The current scene is stopped before another begins, so two scenes never animate at
             // once.
@@ -140,7 +140,7 @@ namespace velraVio
             s2.Begin(this, true);
         }
 
-        private void button_Click(object sender, RoutedEventArgs e)
+        private void buttonRestart_Click(object sender, RoutedEventArgs e)
         {
             Storyboard s = (Storyboard)this.FindResource(animation_order[animation_position]);
             s.Stop(this);
